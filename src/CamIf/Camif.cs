@@ -111,8 +111,16 @@ namespace CamIf
 
         static public bool CameraConnected()
         {
-
-            return false;
+            bool connected = false;
+            if (DongleDummy == true)
+                return (false);
+            if (DongleShare == true)
+                UseDongle();
+            if (i2cPing(DongleNumber, I2CAddress) == 1)
+                connected = true;
+            if (DongleShare == true)
+                CloseDongle();
+            return (connected);
         }
 
         static public byte ReadReg(byte Address)

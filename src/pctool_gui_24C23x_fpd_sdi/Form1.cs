@@ -4,21 +4,151 @@ using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using CamProj = CamConfig.Project;
 using CamRegConst = CamRegs_Config.ConstReg;
-using CamNvmcalConst = CamRegs_Config.ConstNvmcal;
-using CamFreeSel = CamRegs_Config.ConstFreeSel;
-using CamUTool = CamTool.UTool;
-using CamIf = CamTool.Camif;
-using CamReg = CamTool.Camreg;
-using CameraSel = CamConfig.CameraSel;
-using CamAnaSet = CamRegs_Config.ConstAnalogSet;
-using CamLensConst = CamRegs_Config.ConstLens;
 
 namespace pctool_gui_24C23x_fpd_sdi
 {
     public partial class Form1 : Form
     {
+        private bool BoxFlag = true;
+        private bool[,] blc_region = new bool[8, 8];
+        private byte[] blcweight = new byte[4];
+        private int awb_X_pos, awb_Y_pos, awb_X_size, awb_Y_size;
+
+        public Form1()
+        {
+            InitializeComponent();
+            comboBox_aex_mode.Items.AddRange(CamReg.Camreg.aex_mode);
+            comboBox_fixed_shutter.Items.AddRange(CamReg.Camreg.aex_fixed_shutter);
+            comboBox_awb_mode.Items.AddRange(CamReg.Camreg.awb_mode);
+            // The 64 BLC region buttons: the tens digit of the name is the row register
+            // (0x80 + row), the units digit its bit; the text is the weight ring, W0 in the centre.
+            for (int num = 0; num < 64; num++)
+            {
+                int row = num / 8, bit = num % 8;
+                Button button = new Button();
+                button.Name = String.Format("button_{0}{1}", row, bit);
+                button.Text = String.Format("W{0}", Math.Max(Math.Abs(2 * row - 7), Math.Abs(2 * bit - 7)) / 2);
+                button.SetBounds(20 + bit * 50, 20 + row * 40, 48, 38);
+                button.Click += new EventHandler(button_00_Click);
+                tabPage_blc.Controls.Add(button);
+            }
+            CamIf.Camif.Connect();
+            UpdateGuiFromRegisters();
+        }
+
+        private void button_connect_Click(object sender, EventArgs e)
+        {
+            CamIf.Camif.Connect();
+            UpdateGuiFromRegisters();
+        }
+
+        /// <summary>
+        /// Reads all 256 registers into the register mirror, then shows them in every control.
+        /// </summary>
+        private void UpdateGuiFromRegisters()
+        {
+            for (int address = 0; address < 256; address++)
+                CamReg.Camreg.register[address] = CamIf.Camif.ReadReg((byte)address);
+            Array.Copy(CamReg.Camreg.register, CamRegConst.CAM_REG_BLC_BALANCE0, blcweight, 0, 4);
+            UpdateForm();
+            textBox_status.Text = GetStatus();
+        }
+
+        private byte ReadReg(byte address)
+        {
+            CamReg.Camreg.register[address] = CamIf.Camif.ReadReg(address);
+            return CamReg.Camreg.register[address];
+        }
+
+        private void WriteReg(byte address, byte value)
+        {
+            CamIf.Camif.WriteReg(address, value);
+            CamReg.Camreg.register[address] = value;
+        }
+
+        private byte setbit(byte value, int bit, bool on)
+        {
+            return (byte)(on ? value | (1 << bit) : value & ~(1 << bit));
+        }
+
+        private bool getbit(byte value, int bit)
+        {
+            return ((value >> bit) & 1) == 1;
+        }
+
+        private void Updatetrackbar(TrackBar trackbar, int value)
+        {
+            BoxFlag = false;
+            trackbar.Value = Math.Min(Math.Max(value, trackbar.Minimum), trackbar.Maximum);
+            BoxFlag = true;
+        }
+
+        private void Updatecheckbox(CheckBox checkbox, bool value)
+        {
+            BoxFlag = false;
+            checkbox.Checked = value;
+            BoxFlag = true;
+        }
+
+        private void Updatetextbox(TextBox textbox, string value)
+        {
+            BoxFlag = false;
+            textbox.Text = value;
+            BoxFlag = true;
+        }
+
+        private void Updatecombobox(ComboBox combobox, int index)
+        {
+            BoxFlag = false;
+            combobox.SelectedIndex = Math.Min(Math.Max(index, 0), combobox.Items.Count - 1);
+            BoxFlag = true;
+        }
+
+        /// <summary>
+        /// The AWB list shows the register value, not its index: 0x00, 0x01, 0x10, 0x11, 0x90.
+        /// </summary>
+        private void UpdatecomboboxAWBMode(byte value)
+        {
+            int index = Array.IndexOf(new byte[] { 0x00, 0x01, 0x10, 0x11, 0x90 }, value);
+            if (index >= 0)
+                Updatecombobox(comboBox_awb_mode, index);
+        }
+
+        private string GetStatus()
+        {
+            if (CamIf.Camif.DongleDummy)
+                return "I2C not connected";
+            return String.Format("I2C connected, camera at 0x{0:X2}", CamIf.Camif.I2CAddress);
+        }
+
+        private string GetCameraType()
+        {
+            byte type = CamReg.Camreg.register[CamReg.Camreg.REG_CAMERA_TYPE];
+            return type < CamReg.Camreg.video_format.Length ? CamReg.Camreg.video_format[type] : String.Format("{0}", type);
+        }
+
+        /// <summary>
+        /// Shows what is being waited for, then polls the camera until it answers or about five
+        /// seconds pass.
+        /// </summary>
+        private bool Waiti2cReady(string what)
+        {
+            textBox_status.Text = what;
+            textBox_status.Refresh();
+            for (int count = 0; count < 50; count++)
+            {
+                if (CamIf.Camif.WaitForI2C())
+                {
+                    textBox_status.Text = GetStatus();
+                    return true;
+                }
+                Thread.Sleep(100);
+            }
+            textBox_status.Text = what + ": camera does not answer";
+            return false;
+        }
+
         /// <summary>
         /// Copies the cached register mirror into every control. The Update helpers are used so the
         /// change handlers guarded by BoxFlag do not write values back to the camera.
@@ -53,7 +183,7 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_fine_shutter, CamReg.Camreg.register[CamRegConst.CAM_REG_FINE_SHUTTER_C]);
             Updatetrackbar(trackBar_gain, CamReg.Camreg.register[CamRegConst.CAM_REG_GAIN_C]);
             Updatetrackbar(trackBar_aex_dgain, CamReg.Camreg.register[CamRegConst.CAM_REG_NEW_LEVEL_C]);
-            Updatecombobox(comboBox_aex_mode, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_MODE] & 0xF);
+            Updatecombobox(comboBox_aex_mode, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_MODE] & 0x3);
             Updatecombobox(comboBox_fixed_shutter, CamReg.Camreg.register[CamRegConst.CAM_REG_FIX_SHUTTER_C]);
             Updatecheckbox(checkBox_FixedShutter, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_MODE], CamRegConst.AEX_FIXED));
 
