@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,6 +31,16 @@ namespace CamTool.Tests
             Form1 form = null;
             Answer(() => { form = new Form1(); form.Show(); });
             return form;
+        }
+
+        public static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+        }
+
+        public static string Temp()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".img");
         }
 
         public static T Get<T>(Form form, string name) where T : Control
