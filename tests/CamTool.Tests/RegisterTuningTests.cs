@@ -22,7 +22,7 @@ namespace CamTool.Tests
         [Fact]
         public void StartShowsEveryRegisterInItsControl()
         {
-            using (var form = Ui.Start(0x01, 0x21, 0x55, 0x02, 0x0F, 0x06, 0x47, 0x2A, 0x1B, 0x11, 0x26, 0x02, 0x27, 0x03, 0x2B, 0x51))
+            using (var form = Ui.Start(0x01, 0x21, 0x55, 0x02, 0x0F, 0x06, 0x47, 0x2A, 0x1B, 0x11, 0x26, 0x02, 0x27, 0x03, 0x2B, 0x51, 0x12, 50, 0x1C, 200))
             {
                 Assert.True(form.Visible);
                 Assert.Equal("I2C connected, camera at 0x70", Ui.Get<TextBox>(form, "textBox_status").Text);
@@ -42,6 +42,9 @@ namespace CamTool.Tests
                 Assert.Equal("770", Ui.Get<TextBox>(form, "textBox_Bgain").Text);
                 Assert.Equal(5, Ui.Get<TrackBar>(form, "trackBar_ccm_select").Value);
                 Assert.True(Ui.Get<CheckBox>(form, "checkBox_ccm_auto_manual").Checked);
+                // Values past a control's range show as its last entry.
+                Assert.Equal(37, Ui.Get<ComboBox>(form, "comboBox_fixed_shutter").SelectedIndex);
+                Assert.Equal(120, Ui.Get<TrackBar>(form, "trackBar_awb_hor_pos").Value);
                 Assert.Equal(64, Ui.Get<TabPage>(form, "tabPage_blc").Controls.OfType<Button>().Count());
             }
         }
