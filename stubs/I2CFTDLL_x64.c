@@ -29,19 +29,10 @@ static void start(void)
     if (started)
         return;
     started = 1;
-    for (i = 0; i < 256; i++)
-        reg[i] = 0x80;
-    memset(reg + 0x80, 0, 8);
-    reg[0x04] = 0x03; reg[0x05] = 0x02; reg[0x06] = 0x04; reg[0x07] = 0x01;
-    reg[0x0F] = 0x00; reg[0x12] = 5; reg[0x1B] = 0x00;
-    reg[0x1C] = 10; reg[0x1D] = 10; reg[0x1E] = 100; reg[0x1F] = 48;
-    reg[0x22] = 0x00; reg[0x23] = 0x01; reg[0x24] = 0x00; reg[0x25] = 0x01; reg[0x26] = 0x00; reg[0x27] = 0x01;
-    reg[0x2B] = 0x00; reg[0x35] = 0x01; reg[0x3D] = 0x01; reg[0x3F] = 0x01; reg[0x55] = 0x00; reg[0x70] = 0x0F;
-    reg[0x47] = 0x10; reg[0x48] = 0x00; reg[0x49] = 0x10; reg[0x4A] = 0x00; reg[0x4B] = 0x00;
+    /* Crop 1920 x 1080, 30 fps, camera type 2, versions MCU 1.2, ISP 3.4, NVM 5.6. */
     reg[0xD0] = 0x04; reg[0xD1] = 0x38; reg[0xD2] = 0x07; reg[0xD3] = 0x80;
-    reg[0xE8] = 0; reg[0xE9] = 0; reg[0xEB] = 0;
-    reg[0xEC] = 4; reg[0xED] = 3; reg[0xEE] = 6; reg[0xEF] = 5;
-    reg[0xF0] = 0; reg[0xF1] = 2; reg[0xF2] = 30; reg[0xFC] = 0; reg[0xFD] = 0; reg[0xFE] = 2; reg[0xFF] = 1;
+    reg[0xF1] = 2; reg[0xF2] = 30;
+    reg[0xFF] = 1; reg[0xFE] = 2; reg[0xED] = 3; reg[0xEC] = 4; reg[0xEF] = 5; reg[0xEE] = 6;
     for (i = 0; i < 4; i++)
         memcpy(nvm[i], reg, 256);
     for (i = 0; i < 16; i++)
@@ -102,9 +93,7 @@ static void write_register(uint8_t r, uint8_t v)
         upgrader = 1;
     else if (r == 0xF0)
     {
-        if (v >= 1 && v <= 4)
-            memcpy(nvm[v - 1], reg, 256);
-        else if (v == 5 || v == 7 || v == 0x99)
+        if (v == 5 || v == 0x99)
             memcpy(reg, nvm[0], 256);
         else if (v == 6)
         {
@@ -281,7 +270,7 @@ int i2cRead(uint8_t device_number, uint8_t deviceaddress, uint8_t subaddresssize
     int result = 1;
     (void)device_number;
     start();
-    if (deviceaddress == CAMERA && (subaddresssize == 0 || psubaddress))
+    if (deviceaddress == CAMERA)
         result = camera_read(psubaddress, subaddresssize, preadbuf, readsize);
     trace("read", deviceaddress, psubaddress, subaddresssize, preadbuf, result ? 0 : readsize, result);
     return result;
@@ -292,7 +281,7 @@ int i2cWrite(uint8_t device_number, uint8_t deviceaddress, uint8_t subaddresssiz
     int result = 1;
     (void)device_number; (void)subaddresssize; (void)psubaddress;
     start();
-    if (deviceaddress == CAMERA && writesize > 0)
+    if (deviceaddress == CAMERA)
         result = camera_write(pwritebuf, writesize);
     trace("write", deviceaddress, NULL, 0, pwritebuf, writesize, result);
     return result;
