@@ -100,10 +100,10 @@ namespace CamIf
 
         static public void Connect()
         {
-            // The handle is closed without clearing DongleOpened; UseDongle below sets the flag
-            // again when it succeeds.
+            // CloseDongle clears DongleOpened; UseDongle below sets the flag again when it
+            // succeeds.
             if (DongleOpened == true)
-                i2cClose(DongleNumber);
+                CloseDongle();
             GetDongleList();
             if (DongleShare == false)
                 UseDongle();
@@ -240,7 +240,7 @@ namespace CamIf
                 UseDongle();
             // Polls up to 100 times for an acknowledge; the first 50 retries are back-to-back and
             // the rest sleep 1 ms, for at most about 50 ms.
-            while ((i2cWrite(DongleNumber, I2CAddress, 0, subadressbuff, 1, writebuffer) != 0) && (count < wait))
+            while ((count < wait) && (i2cWrite(DongleNumber, I2CAddress, 0, subadressbuff, 1, writebuffer) != 0))
             {
                 count++;
                 if (count > (wait >> 1))

@@ -92,13 +92,11 @@ namespace SPIFlash
 
 
             // Busy-wait on the flash status until both status bytes are zero, sleeping 1 ms per
-            // poll for about 100 ms in total. A failed Status call leaves the previous values in
-            // longstatus.
+            // poll for about 100 ms in total. A failed Status call counts as busy.
             result = 0;
             while (isbusy == true)
             {
-                Status(longstatus);
-                if ((longstatus[0] == 0x00) && (longstatus[1] == 0x00))
+                if ((Status(longstatus) == 0) && (longstatus[0] == 0x00) && (longstatus[1] == 0x00))
                 {
                     isbusy = false;
                 }

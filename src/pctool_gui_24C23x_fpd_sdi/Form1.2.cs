@@ -297,7 +297,16 @@ namespace pctool_gui_24C23x_fpd_sdi
 
             if (Flash.Erase() != 0)
             {
+                button_spi_erase.Text = "Erase SPI Flash";
+                button_spi_erase.BackColor = Color.Red;
+                button_spi_erase.Refresh();
                 MessageBox.Show("Erasing : FAIL \n", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                if (emergency)
+                {
+                    CamIf.Camif.CloseDongle();
+                    CamIf.Camif.DongleShare = true;
+                }
 
                 return;
             }
@@ -583,8 +592,15 @@ namespace pctool_gui_24C23x_fpd_sdi
                 button_spi_erase.Refresh();
                 MessageBox.Show("CRC: FAILED \n", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
+                button_spi_write.Text = "Write SPI FLASH";
                 button_spi_write.BackColor = Color.Transparent;
                 button_spi_write.Refresh();
+
+                if (emergency)
+                {
+                    CamIf.Camif.CloseDongle();
+                    CamIf.Camif.DongleShare = true;
+                }
 
                 return;
             }

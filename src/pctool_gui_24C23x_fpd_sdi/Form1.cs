@@ -662,11 +662,19 @@ namespace pctool_gui_24C23x_fpd_sdi
                             else if (line.StartsWith("[TOTALSIZE"))
                             {
                                 // A TOTALSIZE of 0 or one that will not parse ends the whole
-                                // handler here. That skips the CRC check and the restore of dongle
-                                // sharing.
+                                // handler here, skipping the CRC check; dongle sharing is restored.
                                 ret = UInt32.TryParse(Regex.Match(line, @"\d+").Value, out tsize);
                                 if (tsize == 0)
+                                {
+                                    if (sharingmode == true)
+                                    {
+                                        CamIf.Camif.CloseDongle();
+                                        CamIf.Camif.DongleShare = true;
+                                    }
+                                    button_microcontroller.BackColor = Color.Transparent;
+                                    button_microcontroller.Refresh();
                                     return;
+                                }
                                 // The progress bar steps once per data line by the block size, so
                                 // TOTALSIZE should be the number of data bytes; for example 4096
                                 // bytes in blocks of 16 fills the bar after 256 lines.
@@ -698,13 +706,22 @@ namespace pctool_gui_24C23x_fpd_sdi
                                 // a line with about 256 or more words wraps i back round.
                                 if (i <= 67)
                                 {
-                                    // A timeout is only reported and the frame is still written.
-                                    // The WriteBuf result is not checked either.
-                                    if (!CamIf.Camif.WaitForI2C())
+                                    // A timeout or a failed write ends the upload before the
+                                    // CRC check; dongle sharing is restored.
+                                    bool ready = CamIf.Camif.WaitForI2C();
+                                    if (!ready)
                                     {
                                         MessageBox.Show("timeout, please retry" , "[ERROR]", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
-                                    CamIf.Camif.WriteBuf(i, buf);
+                                    if (!ready || !CamIf.Camif.WriteBuf(i, buf))
+                                    {
+                                        if (sharingmode == true)
+                                        {
+                                            CamIf.Camif.CloseDongle();
+                                            CamIf.Camif.DongleShare = true;
+                                        }
+                                        return;
+                                    }
                                 }
                                 progressBar_flash.PerformStep();
                             }
@@ -714,9 +731,19 @@ namespace pctool_gui_24C23x_fpd_sdi
                         }
                     }
                 }
+                else
+                {
+                    // A cancelled dialog uploads nothing, so there is nothing to wait for or check.
+                    if (sharingmode == true)
+                    {
+                        CamIf.Camif.CloseDongle();
+                        CamIf.Camif.DongleShare = true;
+                    }
+                    button_microcontroller.BackColor = Color.Transparent;
+                    button_microcontroller.Refresh();
+                    return;
+                }
             }
-            // Runs even when the dialog was cancelled, so a cancelled upload still waits and
-            // checks the CRC.
             if (!Waiti2cReady("wait for programming"))
                 MessageBox.Show("Failed!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -928,11 +955,16 @@ namespace pctool_gui_24C23x_fpd_sdi
                             {
                                 send[1] = page;
                                 send[2] = (byte)address;
-                                // On a failed read the handler returns at once, so dongle sharing
-                                // is not restored and the partly written file is left as it is.
+                                // On a failed read the handler restores dongle sharing and returns;
+                                // the partly written file is left as it is.
                                 if (!CamIf.Camif.ReadBuf(4, send, 16, buf))
                                 {
                                     MessageBox.Show("Reading NVM from Camera has failed!!","ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    if (sharingmode == true)
+                                    {
+                                        CamIf.Camif.CloseDongle();
+                                        CamIf.Camif.DongleShare = true;
+                                    }
                                     return;
                                 }
                                 string line = String.Format("{0:X4} ", (page << 8) | address) + BitConverter.ToString(buf);
@@ -1022,10 +1054,18 @@ namespace pctool_gui_24C23x_fpd_sdi
                             // this check.
                             if (i <= 19)
                             {
-                                // A ready timeout ends the handler without restoring dongle
-                                // sharing.
+                                // A ready timeout shows the error, restores dongle sharing and ends
+                                // the handler.
                                 if (!Waiti2cReady("Writing NVN"))
+                                {
+                                    MessageBox.Show("Writing NVM to Camera has failed!!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    if (sharingmode == true)
+                                    {
+                                        CamIf.Camif.CloseDongle();
+                                        CamIf.Camif.DongleShare = true;
+                                    }
                                     return;
+                                }
                                 CamIf.Camif.WriteBuf(i, chunk);
 
                                 progressBar_nvm.PerformStep();

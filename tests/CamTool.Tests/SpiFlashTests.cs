@@ -49,6 +49,19 @@ namespace CamTool.Tests
                 byte[] bytes = new byte[2];
                 Assert.Equal(0, Flash.Read(0x100, bytes, 2));
                 Assert.Equal(new byte[] { 0xFF, 0xFF }, bytes);
+
+                // A shared dongle is given back when the erase command fails (the camera leaves
+                // the upgrader state once the button turns orange).
+                Button button = Ui.Get<Button>(form, "button_spi_erase");
+                button.BackColorChanged += (s, e) => { if (button.BackColor == Color.Orange) Camif.WriteReg(0xF0, 0x99); };
+                Camif.DongleShare = true;
+                var shown = Ui.Click(form, "button_spi_erase");
+                bool shared = Camif.DongleShare;
+                Camif.DongleShare = false;
+                Assert.Equal(new[] { "ERROR: Erasing : FAIL \n" }, shown);
+                Assert.True(shared);
+                Assert.Equal("Erase SPI Flash", button.Text);
+                Assert.Equal(Color.Red, button.BackColor);
             }
         }
 
@@ -73,6 +86,17 @@ namespace CamTool.Tests
                 Assert.Equal(new[] { "ERROR: Verify: FAILED \n" }, Ui.Click(form, "button_spi_write", wrong));
                 File.WriteAllLines(bare, image.Where(l => !l.StartsWith("// CRC") && !l.StartsWith("// Size")));
                 Assert.Equal(new[] { "ERROR: Wrong File format! \n" }, Ui.Click(form, "button_spi_write", bare));
+
+                // A shared dongle is given back when the CRC query fails (the camera leaves the
+                // upgrader state once the button turns yellow for the check).
+                button.BackColorChanged += (s, e) => { if (button.BackColor == Color.Yellow) Camif.WriteReg(0xF0, 0x99); };
+                Camif.DongleShare = true;
+                var shown = Ui.Click(form, "button_spi_write", Ui.Data("spi.img"));
+                bool shared = Camif.DongleShare;
+                Camif.DongleShare = false;
+                Assert.Equal(new[] { "ERROR: CRC: FAILED \n" }, shown);
+                Assert.True(shared);
+                Assert.Equal("Write SPI FLASH", button.Text);
             }
         }
 
