@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using SPIFlash;
+using CamRegConst = CamRegs_Config.ConstReg;
 
 namespace pctool_gui_24C23x_fpd_sdi
 {
@@ -57,9 +58,9 @@ namespace pctool_gui_24C23x_fpd_sdi
         /// </summary>
         private void button_read_version_Click(object sender, EventArgs e)
         {
-            textBox_mcu_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(0xff), CamIf.Camif.ReadReg(0xfe));
-            textBox_isp_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(0xED), CamIf.Camif.ReadReg(0xEC));
-            textBox_nvm_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(0xEF), CamIf.Camif.ReadReg(0xEE));
+            textBox_mcu_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_MICRO_SW_VERSION_MAJOR), CamIf.Camif.ReadReg(CamReg.Camreg.REG_MICRO_SW_VERSION_MINOR));
+            textBox_isp_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_ISP_VERSION_MAJOR), CamIf.Camif.ReadReg(CamReg.Camreg.REG_ISP_VERSION_MINOR));
+            textBox_nvm_version.Text = String.Format("{0}.{1}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_NVM_VERSION_MAJOR), CamIf.Camif.ReadReg(CamReg.Camreg.REG_NVM_VERSION_MINOR));
 
         }
 
@@ -92,12 +93,12 @@ namespace pctool_gui_24C23x_fpd_sdi
             int tmp;
             // The selector must be written before each read of 0xE9, so the two checks can't be
             // merged or reordered.
-            CamIf.Camif.WriteReg(0xe8, 2);
-            tmp = CamIf.Camif.ReadReg(0xe9);
+            CamIf.Camif.WriteReg(CamReg.Camreg.REG_STATUS_CONTROL, 2);
+            tmp = CamIf.Camif.ReadReg(CamReg.Camreg.REG_STATUS_RESULT);
             if (tmp != 1) return false; //Sensor state not in Upgrader state
 
-            CamIf.Camif.WriteReg(0xe8, 1);
-            tmp = CamIf.Camif.ReadReg(0xe9);
+            CamIf.Camif.WriteReg(CamReg.Camreg.REG_STATUS_CONTROL, 1);
+            tmp = CamIf.Camif.ReadReg(CamReg.Camreg.REG_STATUS_RESULT);
             if (tmp != 3) return false; //Password not set
 
             return true;
@@ -659,8 +660,8 @@ namespace pctool_gui_24C23x_fpd_sdi
             {
                 // Bit 7 of register 0x3D follows the checkbox. Read-modify-write keeps the other
                 // bits, and no write happens unless BoxFlag is set.
-                tmp = setbit(ReadReg(0x3d), 7, checkBox_edge_show.Checked);
-                WriteReg(0x3d, tmp);
+                tmp = setbit(ReadReg(CamRegConst.CAM_REG_EDGE_CTRL), CamRegConst.EDGE_SHOW, checkBox_edge_show.Checked);
+                WriteReg(CamRegConst.CAM_REG_EDGE_CTRL, tmp);
 
             }
         }
@@ -715,7 +716,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_hor_pos_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x1C, (byte)trackBar_awb_hor_pos.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_XS, (byte)trackBar_awb_hor_pos.Value);
             float outputwidth = panel_awb.Size.Width / (float)121;
             awb_X_pos = (int)(panel_awb.Location.X + (float)trackBar_awb_hor_pos.Value * outputwidth);
 
@@ -732,7 +733,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_ver_pos_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x1D, (byte)trackBar_awb_ver_pos.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_YS, (byte)trackBar_awb_ver_pos.Value);
             float outputheight = panel_awb.Size.Height / (float)69;
             awb_Y_pos = panel_awb.Location.Y + (int)((float)trackBar_awb_ver_pos.Value * outputheight);
             // The height is worked out again because moving the window can make the old height
@@ -747,7 +748,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_hor_size_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x1E, (byte)trackBar_awb_hor_size.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_XE, (byte)trackBar_awb_hor_size.Value);
             float outputwidth = panel_awb.Size.Width / (float)121;
             awb_X_size = (int)((float)trackBar_awb_hor_size.Value * outputwidth + outputwidth);
             if (awb_X_size + awb_X_pos > panel_awb.Location.X + panel_awb.Size.Width)
@@ -758,7 +759,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_ver_size_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x1F, (byte)trackBar_awb_ver_size.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_YE, (byte)trackBar_awb_ver_size.Value);
             float outputheight = panel_awb.Size.Height / (float)69;
             awb_Y_size = (int)((float)trackBar_awb_ver_size.Value * outputheight + outputheight);
             if (awb_Y_size + awb_Y_pos > panel_awb.Location.Y + panel_awb.Size.Height)
@@ -770,42 +771,42 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void trackBar_again_limit_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x0E, (byte)trackBar_again_limit.Value);
+            WriteReg(CamRegConst.CAM_REG_GAIN_BRIDGE_C, (byte)trackBar_again_limit.Value);
             // When the two low bits of 0x0F equal 2, the exposure readout is refreshed. It is a
             // 32-bit value shown most significant byte first (0x4B, 0x4A, 0x49, 0x48).
-            if ((CamIf.Camif.ReadReg(0x0F) & 3) == 2)
+            if ((CamIf.Camif.ReadReg(CamRegConst.CAM_REG_AEX_MODE) & 3) == 2)
             {
-                textBox_exposure.Text = String.Format("0x{0:X02}", CamIf.Camif.ReadReg(0x4B)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x4A)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x49)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x48));
+                textBox_exposure.Text = String.Format("0x{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_T)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_H)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_M)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_L));
             }
         }
 
         private void trackBar_dgain_limit_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x0D, (byte)trackBar_dgain_limit.Value);
-            if ((CamIf.Camif.ReadReg(0x0F) & 3) == 2)
+            WriteReg(CamRegConst.CAM_REG_DGAIN_LIMIT, (byte)trackBar_dgain_limit.Value);
+            if ((CamIf.Camif.ReadReg(CamRegConst.CAM_REG_AEX_MODE) & 3) == 2)
             {
-                textBox_exposure.Text = String.Format("0x{0:X02}", CamIf.Camif.ReadReg(0x4B)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x4A)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x49)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(0x48));
+                textBox_exposure.Text = String.Format("0x{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_T)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_H)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_M)) + String.Format("{0:X02}", CamIf.Camif.ReadReg(CamReg.Camreg.REG_AEX_EXPOSURE_L));
             }
         }
 
         private void trackBar_aex_upspeed_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x0A, (byte)trackBar_aex_upspeed.Value);
+            WriteReg(CamRegConst.CAM_REG_AEX_UPSPD, (byte)trackBar_aex_upspeed.Value);
         }
 
         private void trackBar_aex_downspeed_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x0B, (byte)trackBar_aex_downspeed.Value);
+            WriteReg(CamRegConst.CAM_REG_AEX_DNSPD, (byte)trackBar_aex_downspeed.Value);
         }
 
         private void trackBar_aex_hysteresys_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x0C, (byte)trackBar_aex_hysteresys.Value);
+            WriteReg(CamRegConst.CAM_REG_AEX_TH, (byte)trackBar_aex_hysteresys.Value);
         }
 
         private void trackBar_dpc_level_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x44, (byte)trackBar_dpc_level.Value);
+            WriteReg(CamRegConst.CAM_REG_RAW_CTRL, (byte)trackBar_dpc_level.Value);
         }
 
         private void checkBox_ana_brightness_CheckedChanged(object sender, EventArgs e)
@@ -814,8 +815,8 @@ namespace pctool_gui_24C23x_fpd_sdi
             {
                 // Register 0x70 holds the analog enable bits: hue is bit 0, saturation bit 1,
                 // brightness bit 2, contrast bit 3. Each checkbox changes only its own bit.
-                byte tmp = setbit(ReadReg(0x70), 2, checkBox_ana_brightness.Checked);
-                WriteReg(0x70, tmp);
+                byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_ANA_CTRL), CamRegConst.ANA_BRIGHTNESS, checkBox_ana_brightness.Checked);
+                WriteReg(CamRegConst.CAM_REG_ANA_CTRL, tmp);
 
             }
         }
@@ -824,8 +825,8 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             if (BoxFlag)
             {
-                byte tmp = setbit(ReadReg(0x70), 3, checkBox_ana_contrast.Checked);
-                WriteReg(0x70, tmp);
+                byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_ANA_CTRL), CamRegConst.ANA_CONTRAST, checkBox_ana_contrast.Checked);
+                WriteReg(CamRegConst.CAM_REG_ANA_CTRL, tmp);
 
             }
         }
@@ -834,8 +835,8 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             if (BoxFlag)
             {
-                byte tmp = setbit(ReadReg(0x70), 1, checkBox_ana_saturation.Checked);
-                WriteReg(0x70, tmp);
+                byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_ANA_CTRL), CamRegConst.ANA_SATURATION, checkBox_ana_saturation.Checked);
+                WriteReg(CamRegConst.CAM_REG_ANA_CTRL, tmp);
 
             }
         }
@@ -844,55 +845,55 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             if (BoxFlag)
             {
-                byte tmp = setbit(ReadReg(0x70), 0, checkBox_ana_hue.Checked);
-                WriteReg(0x70, tmp);
+                byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_ANA_CTRL), CamRegConst.ANA_HUE, checkBox_ana_hue.Checked);
+                WriteReg(CamRegConst.CAM_REG_ANA_CTRL, tmp);
 
             }
         }
 
         private void trackBar_ana_brightness_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x72, (byte)trackBar_ana_brightness.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_BRIGHTNESS, (byte)trackBar_ana_brightness.Value);
         }
 
         private void trackBar_ana_contrast_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x71, (byte)trackBar_ana_contrast.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_CONTRAST, (byte)trackBar_ana_contrast.Value);
         }
 
         private void trackBar_ana_saturation_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x73, (byte)trackBar_ana_saturation.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_SATURATION, (byte)trackBar_ana_saturation.Value);
         }
 
         private void trackBar_ana_hue_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x74, (byte)trackBar_ana_hue.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_HUE, (byte)trackBar_ana_hue.Value);
         }
 
         private void trackBar_ana_ygain_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x75, (byte)trackBar_ana_ygain.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_YGAIN, (byte)trackBar_ana_ygain.Value);
         }
 
         private void trackBar_ana_ugain_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x76, (byte)trackBar_ana_ugain.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_UGAIN, (byte)trackBar_ana_ugain.Value);
         }
 
         private void trackBar_ana_vgain_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x77, (byte)trackBar_ana_vgain.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_VGAIN, (byte)trackBar_ana_vgain.Value);
         }
 
         private void trackBar_ana_cboffset_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x78, (byte)trackBar_ana_cboffset.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_CBOFFSET, (byte)trackBar_ana_cboffset.Value);
         }
 
         private void trackBar_ana_croffset_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x79, (byte)trackBar_ana_croffset.Value);
+            WriteReg(CamRegConst.CAM_REG_ANA_CROFFSET, (byte)trackBar_ana_croffset.Value);
         }
 
 
@@ -901,46 +902,46 @@ namespace pctool_gui_24C23x_fpd_sdi
             if (BoxFlag)
             {
                 // Bit 0 of 0x35 follows the lens-shading checkbox. The other bits are kept.
-                byte tmp = setbit(ReadReg(0x35), 0, checkBox_lens_shading.Checked);
-                WriteReg(0x35, tmp);
+                byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_LENS_CTRL), CamRegConst.LENS_CORRECT, checkBox_lens_shading.Checked);
+                WriteReg(CamRegConst.CAM_REG_LENS_CTRL, tmp);
             }
 
         }
 
         private void trackBar_lens_red_ratio_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x36, (byte)trackBar_lens_red_ratio.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_RATIO_R, (byte)trackBar_lens_red_ratio.Value);
         }
 
         private void trackBar_lens_green1_ratio_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x37, (byte)trackBar_lens_green1_ratio.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_RATIO_G1, (byte)trackBar_lens_green1_ratio.Value);
         }
 
         private void trackBar_lens_green2_ratio_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x38, (byte)trackBar_lens_green2_ratio.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_RATIO_G2, (byte)trackBar_lens_green2_ratio.Value);
         }
 
         private void trackBar_lens_blue_ratio_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x39, (byte)trackBar_lens_blue_ratio.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_RATIO_B, (byte)trackBar_lens_blue_ratio.Value);
         }
 
         private void trackBar_lens_scale_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x3A, (byte)trackBar_lens_scale.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_SCALE, (byte)trackBar_lens_scale.Value);
         }
 
 
         private void trackBar_lens_xpos_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x3B, (byte)trackBar_lens_xpos.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_XPOS, (byte)trackBar_lens_xpos.Value);
         }
 
         private void trackBar_lens_ypos_Scroll(object sender, EventArgs e)
         {
-            WriteReg(0x3C, (byte)trackBar_lens_ypos.Value);
+            WriteReg(CamRegConst.CAM_REG_LENS_YPOS, (byte)trackBar_lens_ypos.Value);
         }
 
         private void checkBox_ccm_auto_manual_CheckedChanged(object sender, EventArgs e)
@@ -948,8 +949,8 @@ namespace pctool_gui_24C23x_fpd_sdi
             // Register 0x2B is shared by several controls. Bits 0 to 3 are set by the four CCM
             // checkboxes, and the high nibble holds the matrix selected by the track bar. Each
             // handler changes only its own part.
-            byte tmp = setbit(ReadReg(0x2b), 0, checkBox_ccm_auto_manual.Checked);
-            WriteReg(0x2b, tmp);
+            byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_CCM_CTRL), CamRegConst.CCM_AUTO, checkBox_ccm_auto_manual.Checked);
+            WriteReg(CamRegConst.CAM_REG_CCM_CTRL, tmp);
         }
 
         /// <summary>
@@ -958,23 +959,23 @@ namespace pctool_gui_24C23x_fpd_sdi
         /// </summary>
         private void get_ccm()
         {
-            textBox_ccm11.Text = String.Format("0x{0:X2}", ReadReg(0x2c));
-            textBox_ccm12.Text = String.Format("0x{0:X2}", ReadReg(0x2d));
-            textBox_ccm13.Text = String.Format("0x{0:X2}", ReadReg(0x2e));
+            textBox_ccm11.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M11));
+            textBox_ccm12.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M12));
+            textBox_ccm13.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M13));
 
-            textBox_ccm21.Text = String.Format("0x{0:X2}", ReadReg(0x2f));
-            textBox_ccm22.Text = String.Format("0x{0:X2}", ReadReg(0x30));
-            textBox_ccm23.Text = String.Format("0x{0:X2}", ReadReg(0x31));
+            textBox_ccm21.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M21));
+            textBox_ccm22.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M22));
+            textBox_ccm23.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M23));
 
-            textBox_ccm31.Text = String.Format("0x{0:X2}", ReadReg(0x32));
-            textBox_ccm32.Text = String.Format("0x{0:X2}", ReadReg(0x33));
-            textBox_ccm33.Text = String.Format("0x{0:X2}", ReadReg(0x34));
+            textBox_ccm31.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M31));
+            textBox_ccm32.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M32));
+            textBox_ccm33.Text = String.Format("0x{0:X2}", ReadReg(CamReg.Camreg.REG_AWB_CCR_M33));
         }
 
         private void checkBox_ccm_read_CheckedChanged(object sender, EventArgs e)
         {
-            byte tmp = setbit(ReadReg(0x2b), 1, checkBox_ccm_read.Checked);
-            WriteReg(0x2b, tmp);
+            byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_CCM_CTRL), CamRegConst.CCM_READ, checkBox_ccm_read.Checked);
+            WriteReg(CamRegConst.CAM_REG_CCM_CTRL, tmp);
 
             // Waits briefly after setting bit 1 so the module can update 0x2C to 0x34 before they
             // are read back.
@@ -984,14 +985,14 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void checkBox_ccm_restore_CheckedChanged(object sender, EventArgs e)
         {
-            byte tmp = setbit(ReadReg(0x2b), 2, checkBox_ccm_restore.Checked);
-            WriteReg(0x2b, tmp);
+            byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_CCM_CTRL), CamRegConst.CCM_RESET, checkBox_ccm_restore.Checked);
+            WriteReg(CamRegConst.CAM_REG_CCM_CTRL, tmp);
         }
 
         private void checkBox_ccm_write_CheckedChanged(object sender, EventArgs e)
         {
-            byte tmp = setbit(ReadReg(0x2b), 3, checkBox_ccm_write.Checked);
-            WriteReg(0x2b, tmp);
+            byte tmp = setbit(ReadReg(CamRegConst.CAM_REG_CCM_CTRL), CamRegConst.CCM_WRITE, checkBox_ccm_write.Checked);
+            WriteReg(CamRegConst.CAM_REG_CCM_CTRL, tmp);
 
         }
 
@@ -999,8 +1000,8 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             // The low nibble is kept and the track bar value goes into the high nibble. Only
             // values 0 to 15 survive the byte cast. For example, 3 with low bits 0x5 gives 0x35.
-            byte tmp = (byte)((ReadReg(0x2b) & 0xf) | (trackBar_ccm_select.Value << 4));
-            WriteReg(0x2b, tmp);
+            byte tmp = (byte)((ReadReg(CamRegConst.CAM_REG_CCM_CTRL) & 0xf) | (trackBar_ccm_select.Value << 4));
+            WriteReg(CamRegConst.CAM_REG_CCM_CTRL, tmp);
         }
         /// <summary>
         /// Loads the enable flags for the 64 BLC regions from registers 128 to 135, one bit per
@@ -1012,7 +1013,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
             for (byte reg_counter = 0; reg_counter < 8; reg_counter++)
             {
-                reg_val[reg_counter] = CamIf.Camif.ReadReg((byte)(reg_counter + 128));
+                reg_val[reg_counter] = CamIf.Camif.ReadReg((byte)(reg_counter + CamReg.Camreg.REG_AE_WIN0));
 
                 for (byte reg_bit_counter = 0; reg_bit_counter < 8; reg_bit_counter++)
                 {

@@ -161,9 +161,9 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_hue, CamReg.Camreg.register[CamRegConst.CAM_REG_HUE]);
             // Only the low nibble is shown; register 6 holds the second gamma value.
             Updatetrackbar(trackBar_gamma, CamReg.Camreg.register[CamRegConst.CAM_REG_RGB_PROCCESS] & 15);
-            Updatetrackbar(trackBar_gamma1, CamReg.Camreg.register[6] & 15);
+            Updatetrackbar(trackBar_gamma1, CamReg.Camreg.register[CamReg.Camreg.REG_GAMMA1] & 15);
             Updatetrackbar(trackBar_black_correction, CamReg.Camreg.register[CamRegConst.CAM_REG_BLACK_CORRECT] & 15);
-            Updatetrackbar(trackBar_black_correction1, CamReg.Camreg.register[7] & 15);
+            Updatetrackbar(trackBar_black_correction1, CamReg.Camreg.register[CamReg.Camreg.REG_BLACK_CORRECTION1] & 15);
             Updatecheckbox(checkBox_mirror, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_OUTPUT_SET], CamRegConst.MIRROR));
             Updatecheckbox(checkBox_flip, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_OUTPUT_SET], CamRegConst.FLIP));
             Updatecheckbox(checkBox_noise, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_NOISE_CTRL], CamRegConst.NOISE));
@@ -192,13 +192,13 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_aex_upspeed, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_UPSPD]);
             Updatetrackbar(trackBar_aex_downspeed, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_DNSPD]);
             Updatetrackbar(trackBar_aex_hysteresys, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_TH]);
-            Updatetrackbar(trackBar_exposure, CamReg.Camreg.register[71]);
+            Updatetrackbar(trackBar_exposure, CamReg.Camreg.register[CamReg.Camreg.REG_AEX_EXPOSURE]);
             // Registers 75 down to 72 are shown as one 32-bit hex value, most significant byte
             // first.
-            textBox_exposure.Text = String.Format("0x{0:X02}", CamReg.Camreg.register[75]) +
-                                                    String.Format("{0:X02}", CamReg.Camreg.register[74]) +
-                                                    String.Format("{0:X02}", CamReg.Camreg.register[73]) +
-                                                    String.Format("{0:X02}", CamReg.Camreg.register[72]);
+            textBox_exposure.Text = String.Format("0x{0:X02}", CamReg.Camreg.register[CamReg.Camreg.REG_AEX_EXPOSURE_T]) +
+                                                    String.Format("{0:X02}", CamReg.Camreg.register[CamReg.Camreg.REG_AEX_EXPOSURE_H]) +
+                                                    String.Format("{0:X02}", CamReg.Camreg.register[CamReg.Camreg.REG_AEX_EXPOSURE_M]) +
+                                                    String.Format("{0:X02}", CamReg.Camreg.register[CamReg.Camreg.REG_AEX_EXPOSURE_L]);
             Updatetrackbar(trackBar_blc_weight0, CamReg.Camreg.register[CamRegConst.CAM_REG_BLC_BALANCE0]);
             Updatetrackbar(trackBar_blc_weight1, CamReg.Camreg.register[CamRegConst.CAM_REG_BLC_BALANCE1]);
             Updatetrackbar(trackBar_blc_weight2, CamReg.Camreg.register[CamRegConst.CAM_REG_BLC_BALANCE2]);
@@ -301,12 +301,12 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void trackBar_gamma1_Scroll(object sender, EventArgs e)
         {
-            WriteReg(6, (byte)trackBar_gamma1.Value);
+            WriteReg(CamReg.Camreg.REG_GAMMA1, (byte)trackBar_gamma1.Value);
         }
 
         private void trackBar_black_correction1_Scroll(object sender, EventArgs e)
         {
-            WriteReg(7, (byte)trackBar_black_correction1.Value);
+            WriteReg(CamReg.Camreg.REG_BLACK_CORRECTION1, (byte)trackBar_black_correction1.Value);
         }
 
         private void checkBox_mirror_CheckedChanged(object sender, EventArgs e)
@@ -581,7 +581,7 @@ namespace pctool_gui_24C23x_fpd_sdi
             byte[] sendbuf = new byte[] { CamIf.Camif.BOOTID, 0x00};
             button_start_bootloader.BackColor = Color.Orange;
             button_start_bootloader.Refresh();
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, 0xA5);
+            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamReg.Camreg.REBOOT_BOOTLOADER);
             Thread.Sleep(1000);
             // If the password register does not match, the device is expected not to answer with
             // the 0xA5 0x5A signature, which leads to the message below.
@@ -1085,7 +1085,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void button_upgrader_mode_Click(object sender, EventArgs e)
         {
-            WriteReg(235, 0x81);
+            WriteReg(CamReg.Camreg.REG_UPGRADER, 0x81);
         }
 
         /// <summary>
@@ -1094,7 +1094,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         /// </summary>
         private void button_reboot_camera_Click(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, 0x99);
+            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamReg.Camreg.REBOOT_CAMERA);
             System.Threading.Thread.Sleep(1000);
             if (!Waiti2cReady("Rebooting Camera"))
                 return;
