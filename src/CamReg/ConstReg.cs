@@ -12,7 +12,7 @@ namespace CamRegs_Config
         public const byte CAM_REG_CONTRAST = Camreg.REG_CONTRAST;
         public const byte CAM_REG_SATURATION = Camreg.REG_SATURATION;
         public const byte CAM_REG_HUE = Camreg.REG_HUE;
-        public const byte CAM_REG_RGB_PROCCESS = Camreg.REG_GAMMA;
+        public const byte CAM_REG_GAMMA = Camreg.REG_GAMMA;
         public const byte CAM_REG_BLACK_CORRECT = Camreg.REG_BLACK_CORRECTION;
         public const byte CAM_REG_OUTPUT_SET = Camreg.REG_MIRROR_FLIP;
 
@@ -35,10 +35,10 @@ namespace CamRegs_Config
         public const byte CAM_REG_REFERENCE_C = Camreg.REG_AEX_REFERENCE;
         public const byte CAM_REG_FINE_SHUTTER_C = Camreg.REG_AEX_SHUTTER_FINE;
         public const byte CAM_REG_GAIN_C = Camreg.REG_AEX_GAIN;
-        public const byte CAM_REG_NEW_LEVEL_C = Camreg.REG_AEX_DGAIN;
+        public const byte CAM_REG_AEX_DGAIN = Camreg.REG_AEX_DGAIN;
         public const byte CAM_REG_AEX_MODE = Camreg.REG_AEX_MODE;
         public const byte CAM_REG_FIX_SHUTTER_C = Camreg.REG_AEX_SHUTTER_FIXED;
-        public const byte CAM_REG_GAIN_BRIDGE_C = Camreg.REG_AEX_AGAIN_LIMIT;
+        public const byte CAM_REG_AGAIN_LIMIT = Camreg.REG_AEX_AGAIN_LIMIT;
         public const byte CAM_REG_DGAIN_LIMIT = Camreg.REG_AEX_DGAIN_LIMIT;
         public const byte CAM_REG_AEX_UPSPD = Camreg.REG_AEX_UPSPEED;
         public const byte CAM_REG_AEX_DNSPD = Camreg.REG_AEX_DOWNSPEED;
@@ -62,8 +62,8 @@ namespace CamRegs_Config
         public const byte CAM_REG_AWB_TH = Camreg.REG_AWB_CNTL_DEAD_ZONE;
         public const byte CAM_REG_AWB_XS = Camreg.REG_AWB_WINDOW_POS_HOR;
         public const byte CAM_REG_AWB_YS = Camreg.REG_AWB_WINDOW_POS_VER;
-        public const byte CAM_REG_AWB_XE = Camreg.REG_AWB_WINDOW_SIZE_HOR;
-        public const byte CAM_REG_AWB_YE = Camreg.REG_AWB_WINDOW_SIZE_VER;
+        public const byte CAM_REG_AWB_XSIZE = Camreg.REG_AWB_WINDOW_SIZE_HOR;
+        public const byte CAM_REG_AWB_YSIZE = Camreg.REG_AWB_WINDOW_SIZE_VER;
 
         //CCM, analog and lens control
         public const byte CAM_REG_CCM_CTRL = Camreg.REG_AWB_CCR_MODE;
@@ -87,9 +87,9 @@ namespace CamRegs_Config
         public const byte CAM_REG_LENS_YPOS = Camreg.REG_LENS_YPOS;
 
         //Password and save/restart
-        public const byte CAM_REG_REV_3_252 = Camreg.REG_PASSWORD_LSB;
-        public const byte CAM_REG_REV_4_253 = Camreg.REG_PASSWORD_MSB;
-        public const byte CAM_REG_PROTECT_240 = Camreg.REG_SAVE_RESTART;
+        public const byte CAM_REG_PASSWORD_LSB = Camreg.REG_PASSWORD_LSB;
+        public const byte CAM_REG_PASSWORD_MSB = Camreg.REG_PASSWORD_MSB;
+        public const byte CAM_REG_SAVE_RESTART = Camreg.REG_SAVE_RESTART;
         public const byte RESET = Camreg.RESET_USER_REG;
         public const byte APPLY = Camreg.RECOVER_USER_CAL;
         public const byte FACTORY = Camreg.RESET_FACTORY_REG;

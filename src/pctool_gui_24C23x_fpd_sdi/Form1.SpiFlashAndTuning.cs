@@ -748,7 +748,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_hor_size_Scroll(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_AWB_XE, (byte)trackBar_awb_hor_size.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_XSIZE, (byte)trackBar_awb_hor_size.Value);
             float outputwidth = panel_awb.Size.Width / (float)121;
             awb_X_size = (int)((float)trackBar_awb_hor_size.Value * outputwidth + outputwidth);
             if (awb_X_size + awb_X_pos > panel_awb.Location.X + panel_awb.Size.Width)
@@ -759,7 +759,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
         private void trackBar_awb_ver_size_Scroll(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_AWB_YE, (byte)trackBar_awb_ver_size.Value);
+            WriteReg(CamRegConst.CAM_REG_AWB_YSIZE, (byte)trackBar_awb_ver_size.Value);
             float outputheight = panel_awb.Size.Height / (float)69;
             awb_Y_size = (int)((float)trackBar_awb_ver_size.Value * outputheight + outputheight);
             if (awb_Y_size + awb_Y_pos > panel_awb.Location.Y + panel_awb.Size.Height)
@@ -771,7 +771,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void trackBar_again_limit_Scroll(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_GAIN_BRIDGE_C, (byte)trackBar_again_limit.Value);
+            WriteReg(CamRegConst.CAM_REG_AGAIN_LIMIT, (byte)trackBar_again_limit.Value);
             // When the two low bits of 0x0F equal 2, the exposure readout is refreshed. It is a
             // 32-bit value shown most significant byte first (0x4B, 0x4A, 0x49, 0x48).
             if ((CamIf.Camif.ReadReg(CamRegConst.CAM_REG_AEX_MODE) & 3) == 2)

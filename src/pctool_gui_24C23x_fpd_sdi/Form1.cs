@@ -160,7 +160,7 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_saturation, CamReg.Camreg.register[CamRegConst.CAM_REG_SATURATION]);
             Updatetrackbar(trackBar_hue, CamReg.Camreg.register[CamRegConst.CAM_REG_HUE]);
             // Only the low nibble is shown; register 6 holds the second gamma value.
-            Updatetrackbar(trackBar_gamma, CamReg.Camreg.register[CamRegConst.CAM_REG_RGB_PROCCESS] & 15);
+            Updatetrackbar(trackBar_gamma, CamReg.Camreg.register[CamRegConst.CAM_REG_GAMMA] & 15);
             Updatetrackbar(trackBar_gamma1, CamReg.Camreg.register[CamReg.Camreg.REG_GAMMA1] & 15);
             Updatetrackbar(trackBar_black_correction, CamReg.Camreg.register[CamRegConst.CAM_REG_BLACK_CORRECT] & 15);
             Updatetrackbar(trackBar_black_correction1, CamReg.Camreg.register[CamReg.Camreg.REG_BLACK_CORRECTION1] & 15);
@@ -182,12 +182,12 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_reference, CamReg.Camreg.register[CamRegConst.CAM_REG_REFERENCE_C]);
             Updatetrackbar(trackBar_fine_shutter, CamReg.Camreg.register[CamRegConst.CAM_REG_FINE_SHUTTER_C]);
             Updatetrackbar(trackBar_gain, CamReg.Camreg.register[CamRegConst.CAM_REG_GAIN_C]);
-            Updatetrackbar(trackBar_aex_dgain, CamReg.Camreg.register[CamRegConst.CAM_REG_NEW_LEVEL_C]);
+            Updatetrackbar(trackBar_aex_dgain, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_DGAIN]);
             Updatecombobox(comboBox_aex_mode, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_MODE] & 0x3);
             Updatecombobox(comboBox_fixed_shutter, CamReg.Camreg.register[CamRegConst.CAM_REG_FIX_SHUTTER_C]);
             Updatecheckbox(checkBox_FixedShutter, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_MODE], CamRegConst.AEX_FIXED));
 
-            Updatetrackbar(trackBar_again_limit, CamReg.Camreg.register[CamRegConst.CAM_REG_GAIN_BRIDGE_C]);
+            Updatetrackbar(trackBar_again_limit, CamReg.Camreg.register[CamRegConst.CAM_REG_AGAIN_LIMIT]);
             Updatetrackbar(trackBar_dgain_limit, CamReg.Camreg.register[CamRegConst.CAM_REG_DGAIN_LIMIT]);
             Updatetrackbar(trackBar_aex_upspeed, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_UPSPD]);
             Updatetrackbar(trackBar_aex_downspeed, CamReg.Camreg.register[CamRegConst.CAM_REG_AEX_DNSPD]);
@@ -218,8 +218,8 @@ namespace pctool_gui_24C23x_fpd_sdi
             Updatetrackbar(trackBar_awb_deadzone, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_TH]);
             Updatetrackbar(trackBar_awb_hor_pos, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_XS]);
             Updatetrackbar(trackBar_awb_ver_pos, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_YS]);
-            Updatetrackbar(trackBar_awb_hor_size, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_XE]);
-            Updatetrackbar(trackBar_awb_ver_size, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_YE]);
+            Updatetrackbar(trackBar_awb_hor_size, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_XSIZE]);
+            Updatetrackbar(trackBar_awb_ver_size, CamReg.Camreg.register[CamRegConst.CAM_REG_AWB_YSIZE]);
             init_awb_window_tmp();
 
             Updatecheckbox(checkBox_ccm_auto_manual, getbit(CamReg.Camreg.register[CamRegConst.CAM_REG_CCM_CTRL], CamRegConst.CCM_AUTO));
@@ -278,7 +278,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             // The whole register is replaced, but only its low nibble is shown, so any upper bits
             // present on read are cleared here.
-            WriteReg(CamRegConst.CAM_REG_RGB_PROCCESS, (byte)trackBar_gamma.Value);
+            WriteReg(CamRegConst.CAM_REG_GAMMA, (byte)trackBar_gamma.Value);
         }
 
         private void trackBar_black_correction_Scroll(object sender, EventArgs e)
@@ -376,7 +376,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void trackBar_aex_dgain_Scroll(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_NEW_LEVEL_C, (byte)trackBar_aex_dgain.Value);
+            WriteReg(CamRegConst.CAM_REG_AEX_DGAIN, (byte)trackBar_aex_dgain.Value);
         }
 
         private void comboBox_aex_mode_SelectedIndexChanged(object sender, EventArgs e)
@@ -563,17 +563,17 @@ namespace pctool_gui_24C23x_fpd_sdi
                 return;
             }
 
-            // The password is written low byte first to the two reserved registers. For example
+            // The password is written low byte first to the two password registers. For example
             // 0x1234 writes 0x34, then 0x12.
-            WriteReg(CamRegConst.CAM_REG_REV_3_252, (byte)(pass & 0xFF));
-            WriteReg(CamRegConst.CAM_REG_REV_4_253, (byte)(pass >> 8));
+            WriteReg(CamRegConst.CAM_REG_PASSWORD_LSB, (byte)(pass & 0xFF));
+            WriteReg(CamRegConst.CAM_REG_PASSWORD_MSB, (byte)(pass >> 8));
             textBox_password.Text = "password";
         }
 
         /// <summary>
-        /// Writes 0xA5 to the protect register, then probes the bootloader ID. Only a reply of 0xA5
-        /// followed by 0x5A counts as started. The one-second wait gives the device time to switch
-        /// over before the probe.
+        /// Writes 0xA5 to the save/restart register, then probes the bootloader ID. Only a reply of
+        /// 0xA5 followed by 0x5A counts as started. The one-second wait gives the device time to
+        /// switch over before the probe.
         /// </summary>
         private void button_start_bootloader_Click(object sender, EventArgs e)
         {
@@ -581,7 +581,7 @@ namespace pctool_gui_24C23x_fpd_sdi
             byte[] sendbuf = new byte[] { CamIf.Camif.BOOTID, 0x00};
             button_start_bootloader.BackColor = Color.Orange;
             button_start_bootloader.Refresh();
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamReg.Camreg.REBOOT_BOOTLOADER);
+            WriteReg(CamRegConst.CAM_REG_SAVE_RESTART, CamReg.Camreg.REBOOT_BOOTLOADER);
             Thread.Sleep(1000);
             // If the password register does not match, the device is expected not to answer with
             // the 0xA5 0x5A signature, which leads to the message below.
@@ -1089,12 +1089,12 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
 
         /// <summary>
-        /// 0x99 in the protect register is the reboot request. The long sleep covers the restart
-        /// before readiness is polled.
+        /// 0x99 in the save/restart register is the reboot request. The long sleep covers the
+        /// restart before readiness is polled.
         /// </summary>
         private void button_reboot_camera_Click(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamReg.Camreg.REBOOT_CAMERA);
+            WriteReg(CamRegConst.CAM_REG_SAVE_RESTART, CamReg.Camreg.REBOOT_CAMERA);
             System.Threading.Thread.Sleep(1000);
             if (!Waiti2cReady("Rebooting Camera"))
                 return;
@@ -1102,12 +1102,12 @@ namespace pctool_gui_24C23x_fpd_sdi
         }
 
         /// <summary>
-        /// RESET, APPLY and FACTORY all go through the protect register. After the device is ready
-        /// the GUI is read back so the controls show the restored values.
+        /// RESET, APPLY and FACTORY all go through the save/restart register. After the device is
+        /// ready the GUI is read back so the controls show the restored values.
         /// </summary>
         private void button_restore_user_registers_Click(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamRegConst.RESET);
+            WriteReg(CamRegConst.CAM_REG_SAVE_RESTART, CamRegConst.RESET);
             System.Threading.Thread.Sleep(100);
             if (!Waiti2cReady("Reset Registers"))
                 return;
@@ -1116,7 +1116,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void button_restore_user_calibration_Click(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamRegConst.APPLY);
+            WriteReg(CamRegConst.CAM_REG_SAVE_RESTART, CamRegConst.APPLY);
             System.Threading.Thread.Sleep(100);
             if (!Waiti2cReady("Reset Registers"))
                 return;
@@ -1125,7 +1125,7 @@ namespace pctool_gui_24C23x_fpd_sdi
 
         private void button_use_factory_settings_Click(object sender, EventArgs e)
         {
-            WriteReg(CamRegConst.CAM_REG_PROTECT_240, CamRegConst.FACTORY);
+            WriteReg(CamRegConst.CAM_REG_SAVE_RESTART, CamRegConst.FACTORY);
             System.Threading.Thread.Sleep(100);
             if (!Waiti2cReady("Reset Registers"))
                 return;
