@@ -141,7 +141,7 @@ namespace CamIf
             }
             if (DongleShare == true)
                 CloseDongle();
-            return ((byte)(commandbuff[0]));
+            return (commandbuff[0]);
         }
 
         static public bool ReadBuf(byte subadr_size, byte[] subadr, byte read_size, byte[] readbuf)

@@ -23,7 +23,7 @@ namespace SPIFlash
             byte i = 0;
             // Read command: opcode 0x41, then a 24-bit address little-endian, then the byte count.
             // For example, address 0x012345 gives 41 45 23 01 size.
-            byte[] data = { (byte)0x41, (byte)(address & 0xFF), (byte)((address >> 8) & 0xFF), (byte)((address >> 16) & 0xFF), size };
+            byte[] data = { 0x41, (byte)(address & 0xFF), (byte)((address >> 8) & 0xFF), (byte)((address >> 16) & 0xFF), size };
 
             // A wait loop with no sleep: the loop runs retries + 1 failed attempts (101) before it
             // gives up.
@@ -62,7 +62,7 @@ namespace SPIFlash
             byte i = 0;
             // Write header: opcode 0x40 and a 24-bit little-endian address, followed by the data
             // in the shared tmpbuffer, which makes calls to Write not re-entrant.
-            byte[] data = { (byte)0x40, (byte)(address & 0xFF), (byte)((address >> 8) & 0xFF), (byte)((address >> 16) & 0xFF) };
+            byte[] data = { 0x40, (byte)(address & 0xFF), (byte)((address >> 8) & 0xFF), (byte)((address >> 16) & 0xFF) };
             byte result = 0;
             byte[] longstatus = new byte[2];
             bool isbusy = true;
@@ -140,7 +140,7 @@ namespace SPIFlash
             // checksum.
             byte[] data =
             {
-                (byte)0x47,
+                0x47,
                 (byte)(address1 & 0xFF),
                 (byte)((address1 >> 8) & 0xFF),
                 (byte)((address1 >> 16) & 0xFF),
@@ -184,7 +184,7 @@ namespace SPIFlash
             // 0x9F selects one ID form and 0x90 the other; each answers with 3 bytes but the
             // useful 2 are at different offsets.
             byte mydata = (idtype == true) ? (byte)0x9F : (byte)0x90;
-            byte[] data = { (byte)0x43, mydata };
+            byte[] data = { 0x43, mydata };
             byte result = 0;
 
             while (Camif.I2CReadBuf(2, data, 3, buffer) == false)
@@ -213,7 +213,7 @@ namespace SPIFlash
         static public int Status(byte[] status)
         {
             byte[] buffer = new byte[2];
-            byte[] data = { (byte)0x45, 0x00 };
+            byte[] data = { 0x45, 0x00 };
             byte result = 0;
 
             // A 1-byte subaddress means only opcode 0x45 is sent, while data[1] is ignored.
@@ -234,7 +234,7 @@ namespace SPIFlash
         {
             // Only the erase command is sent; completion is not awaited here, so callers must poll
             // Status before writing.
-            byte[] data = { (byte)0x42, 0x01 };
+            byte[] data = { 0x42, 0x01 };
             byte result = 0;
 
             while (Camif.I2CWriteBuf(2, data) == false)

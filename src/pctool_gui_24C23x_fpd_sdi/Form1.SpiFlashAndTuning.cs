@@ -694,9 +694,9 @@ namespace pctool_gui_24C23x_fpd_sdi
         private void init_awb_window_tmp()
         {
             float outputwidth = panel_awb.Size.Width / (float)121;
-            awb_X_pos = (int)(panel_awb.Location.X + (float)trackBar_awb_hor_pos.Value * outputwidth);
+            awb_X_pos = (int)(panel_awb.Location.X + trackBar_awb_hor_pos.Value * outputwidth);
             // Size is (value + 1) steps, so a value of 0 still draws one step.
-            awb_X_size = (int)((float)trackBar_awb_hor_size.Value * outputwidth + outputwidth);
+            awb_X_size = (int)(trackBar_awb_hor_size.Value * outputwidth + outputwidth);
             // The window is clipped so it never runs past the right edge of panel_awb.
             if (awb_X_size + awb_X_pos > panel_awb.Location.X + panel_awb.Size.Width)
             {
@@ -704,8 +704,8 @@ namespace pctool_gui_24C23x_fpd_sdi
             }
 
             float outputheight = panel_awb.Size.Height / (float)69;
-            awb_Y_pos = panel_awb.Location.Y + (int)((float)trackBar_awb_ver_pos.Value * outputheight);
-            awb_Y_size = (int)((float)trackBar_awb_ver_size.Value * outputheight + outputheight);
+            awb_Y_pos = panel_awb.Location.Y + (int)(trackBar_awb_ver_pos.Value * outputheight);
+            awb_Y_size = (int)(trackBar_awb_ver_size.Value * outputheight + outputheight);
             // The window is clipped so it never runs past the bottom edge of panel_awb.
             if (awb_Y_size + awb_Y_pos > panel_awb.Location.Y + panel_awb.Size.Height)
             {
@@ -718,11 +718,11 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             WriteReg(CamRegConst.CAM_REG_AWB_XS, (byte)trackBar_awb_hor_pos.Value);
             float outputwidth = panel_awb.Size.Width / (float)121;
-            awb_X_pos = (int)(panel_awb.Location.X + (float)trackBar_awb_hor_pos.Value * outputwidth);
+            awb_X_pos = (int)(panel_awb.Location.X + trackBar_awb_hor_pos.Value * outputwidth);
 
             // The width is worked out again because moving the window can make the old width
             // overflow the right edge.
-            awb_X_size = (int)((float)trackBar_awb_hor_size.Value * outputwidth + outputwidth);
+            awb_X_size = (int)(trackBar_awb_hor_size.Value * outputwidth + outputwidth);
             if (awb_X_size + awb_X_pos > panel_awb.Location.X + panel_awb.Size.Width)
             {
                 awb_X_size = panel_awb.Location.X + panel_awb.Size.Width - awb_X_pos;
@@ -735,10 +735,10 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             WriteReg(CamRegConst.CAM_REG_AWB_YS, (byte)trackBar_awb_ver_pos.Value);
             float outputheight = panel_awb.Size.Height / (float)69;
-            awb_Y_pos = panel_awb.Location.Y + (int)((float)trackBar_awb_ver_pos.Value * outputheight);
+            awb_Y_pos = panel_awb.Location.Y + (int)(trackBar_awb_ver_pos.Value * outputheight);
             // The height is worked out again because moving the window can make the old height
             // overflow the bottom edge.
-            awb_Y_size = (int)((float)trackBar_awb_ver_size.Value * outputheight + outputheight);
+            awb_Y_size = (int)(trackBar_awb_ver_size.Value * outputheight + outputheight);
             if (awb_Y_size + awb_Y_pos > panel_awb.Location.Y + panel_awb.Size.Height)
             {
                 awb_Y_size = panel_awb.Location.Y + panel_awb.Size.Height - awb_Y_pos;
@@ -750,7 +750,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             WriteReg(CamRegConst.CAM_REG_AWB_XSIZE, (byte)trackBar_awb_hor_size.Value);
             float outputwidth = panel_awb.Size.Width / (float)121;
-            awb_X_size = (int)((float)trackBar_awb_hor_size.Value * outputwidth + outputwidth);
+            awb_X_size = (int)(trackBar_awb_hor_size.Value * outputwidth + outputwidth);
             if (awb_X_size + awb_X_pos > panel_awb.Location.X + panel_awb.Size.Width)
             {
                 awb_X_size = panel_awb.Location.X + panel_awb.Size.Width - awb_X_pos;
@@ -761,7 +761,7 @@ namespace pctool_gui_24C23x_fpd_sdi
         {
             WriteReg(CamRegConst.CAM_REG_AWB_YSIZE, (byte)trackBar_awb_ver_size.Value);
             float outputheight = panel_awb.Size.Height / (float)69;
-            awb_Y_size = (int)((float)trackBar_awb_ver_size.Value * outputheight + outputheight);
+            awb_Y_size = (int)(trackBar_awb_ver_size.Value * outputheight + outputheight);
             if (awb_Y_size + awb_Y_pos > panel_awb.Location.Y + panel_awb.Size.Height)
             {
                 awb_Y_size = panel_awb.Location.Y + panel_awb.Size.Height - awb_Y_pos;
@@ -1018,7 +1018,7 @@ namespace pctool_gui_24C23x_fpd_sdi
                 for (byte reg_bit_counter = 0; reg_bit_counter < 8; reg_bit_counter++)
                 {
                     // For example, register 130 holding 0x81 enables regions [2,0] and [2,7].
-                    blc_region[reg_counter, reg_bit_counter] = ((reg_val[reg_counter] >> reg_bit_counter) & 1) == 1 ? true : false;
+                    blc_region[reg_counter, reg_bit_counter] = ((reg_val[reg_counter] >> reg_bit_counter) & 1) == 1;
                 }
             }
 
@@ -1104,10 +1104,10 @@ namespace pctool_gui_24C23x_fpd_sdi
         /// </summary>
         private bool is_blc_button_enabled(Button b)
         {
-            int register_number = Convert.ToInt32(b.Name.Substring(7));
-            byte i = (byte)(register_number / 10);
-            byte j = (byte)(register_number - i * 10);
-            return blc_region[i, j];
+            int region = Convert.ToInt32(b.Name.Substring(7));
+            byte row = (byte)(region / 10);
+            byte bit = (byte)(region - row * 10);
+            return blc_region[row, bit];
         }
 
     }

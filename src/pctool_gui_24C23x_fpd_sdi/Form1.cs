@@ -607,7 +607,6 @@ namespace pctool_gui_24C23x_fpd_sdi
             uint tsize = 0;
             uint bsize = 16;
             string line;
-            bool ret;
             uint temp;
 
             button_microcontroller.BackColor = Color.Orange;
@@ -629,14 +628,12 @@ namespace pctool_gui_24C23x_fpd_sdi
             }
             using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
             {
-                string path = string.Empty;
                 openFileDialog1.Filter = "img files (*.img)|*.img|All files (*.*)|*.*";
                 openFileDialog1.FilterIndex = 1;
                 openFileDialog1.RestoreDirectory = true;
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    path = openFileDialog1.FileName;
                     using (StreamReader sr = new StreamReader(openFileDialog1.OpenFile()))
                     {
                         // Line format: "//" comments, a [BLOCKSIZE n] header, a [TOTALSIZE n]
@@ -652,7 +649,7 @@ namespace pctool_gui_24C23x_fpd_sdi
                             {
                                 // Only the first run of digits is taken, so "[BLOCKSIZE 32]" gives
                                 // 32. A missing number or 0 falls back to 16.
-                                ret = UInt32.TryParse(Regex.Match(line, @"\d+").Value, out bsize);
+                                UInt32.TryParse(Regex.Match(line, @"\d+").Value, out bsize);
                                 if( bsize == 0)
                                 {
                                     bsize = 16;
@@ -663,7 +660,7 @@ namespace pctool_gui_24C23x_fpd_sdi
                             {
                                 // A TOTALSIZE of 0 or one that will not parse ends the whole
                                 // handler here, skipping the CRC check; dongle sharing is restored.
-                                ret = UInt32.TryParse(Regex.Match(line, @"\d+").Value, out tsize);
+                                UInt32.TryParse(Regex.Match(line, @"\d+").Value, out tsize);
                                 if (tsize == 0)
                                 {
                                     if (sharingmode == true)
@@ -924,13 +921,11 @@ namespace pctool_gui_24C23x_fpd_sdi
             }
             using (SaveFileDialog saveFileDialog1 = new SaveFileDialog())
             {
-                string path = string.Empty;
                 saveFileDialog1.Filter = "img files (*.img)|*.img|All files (*.*)|*.*";
                 saveFileDialog1.FilterIndex = 1;
                 saveFileDialog1.RestoreDirectory = true;
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    path = saveFileDialog1.FileName;
                     Stream st = saveFileDialog1.OpenFile();
                     progressBar_nvm.Value = 0;
                     progressBar_nvm.Minimum = 0;
@@ -1008,14 +1003,12 @@ namespace pctool_gui_24C23x_fpd_sdi
             }
             using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
             {
-                string path = string.Empty;
                 openFileDialog1.Filter = "img files (*.img)|*.img|All files (*.*)|*.*";
                 openFileDialog1.FilterIndex = 1;
                 openFileDialog1.RestoreDirectory = true;
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    path = openFileDialog1.FileName;
                     Stream st = openFileDialog1.OpenFile();
                     progressBar_nvm.Value = 0;
                     progressBar_nvm.Minimum = 0;
